@@ -36,10 +36,10 @@ namespace dalralia.bean
         public string getsjsysjformat() {
             int f =common.Common.Coverttoint(sjsysj);
             TimeSpan ts1 = new TimeSpan(0, 0, f);
-            // Minutes come from TotalMinutes, so they can pass 59, and seconds are not
+            // Minutes come from TotalMinutes, so they can pass 59, and seconds are
             // zero-padded: 3700 gives 61.67 floored to 61 and 40 seconds, "61:40"; 125 gives
-            // "2:5"; 45 gives 0.75 minutes, forced to 0, so "0:45".
-            return (Math.Floor(ts1.TotalMinutes-1<0?0:ts1.TotalMinutes)) + ":" +(ts1.Seconds);
+            // "2:05"; 45 gives 0.75 minutes, forced to 0, so "0:45".
+            return (Math.Floor(ts1.TotalMinutes-1<0?0:ts1.TotalMinutes)) + ":" +(ts1.Seconds.ToString("00"));
         }
     }
 }
