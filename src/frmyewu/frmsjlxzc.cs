@@ -101,7 +101,7 @@ namespace dalralia.frmyewu
         private void button3_Click(object sender, EventArgs e)
         {
             ProcessStartInfo StartInfo = new ProcessStartInfo();
-            StartInfo.FileName = "calc.exe ";
+            StartInfo.FileName = "calc.exe";
             Process.Start(StartInfo);
         }
         private void pictureBox2_Click(object sender, EventArgs e)
