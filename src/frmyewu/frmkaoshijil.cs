@@ -174,7 +174,7 @@ namespace dalralia.frmyewu
 			if (txh.jbtx == "4")//问答题
 			{
 				html += "<br/>请在此处输入您的答案:<br/><textarea cols =30 rows=8 id ='txtda" + txh.stid + "'   name ='txtda" + txh.stid + "' >"+WebUtility.HtmlEncode(txh.xsda)+"</textarea>";//答案 
-				html += "<br/><div id =\"divjiexi" + txh.stid + "\"  >正确答案:" + str_answer + "<br/>";
+				html += "<br/><div id =\"divjiexi" + txh.stid + "\"  >正确答案:" + txh.zgtda + "<br/>";
 				html += "试题解析:" + txh.stjx + "</div>";
 				html += "</div>";//相关选项
 			}
