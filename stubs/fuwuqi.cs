@@ -12,7 +12,6 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
-using System.Web;
 using Newtonsoft.Json.Linq;
 
 namespace dalralia.stubs
@@ -71,7 +70,12 @@ namespace dalralia.stubs
                 NameValueCollection cs = ctx.Request.QueryString;
                 if (ctx.Request.HttpMethod == "POST")
                 {
-                    cs = HttpUtility.ParseQueryString(new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd());
+                    cs = new NameValueCollection();
+                    foreach (string kv in new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd().Split('&'))
+                    {
+                        string[] a = kv.Split(new[] { '=' }, 2);
+                        cs.Add(WebUtility.UrlDecode(a[0]), a.Length > 1 ? WebUtility.UrlDecode(a[1]) : "");
+                    }
                 }
                 ctx.Response.ContentType = "application/json; charset=utf-8";
                 body = Encoding.UTF8.GetBytes(dafu(path, cs).ToString());
