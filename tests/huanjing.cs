@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using dalralia.bean;
 using dalralia.common;
 using dalralia.frm;
 using dalralia.stubs;
@@ -30,7 +31,7 @@ namespace dalralia.tests
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             JObject sj = JObject.Parse(File.ReadAllText(Path.Combine(dir, "sj1.json")));
             sj.Merge(JObject.Parse(gai));
-            string file = Path.Combine(dir, xsid + ".json");
+            string file = Path.Combine(Path.GetTempPath(), xsid + ".json");
             File.WriteAllText(file, sj.ToString());
             Form f = Program.openfrm(new[] { frm, file, "1" });
             Common.loginuser.xsid = xsid;
@@ -68,6 +69,17 @@ namespace dalralia.tests
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
+        }
+
+        // 一道题: 选项序号依次为 A、B、C..., zqda 里的选项是正确答案
+        public static sjlistimu ti(string stid, string jbtx, string xsda, string zqda, params string[] xm)
+        {
+            sjlistimu t = new sjlistimu { stid = stid, xh = stid, jbtx = jbtx, tgwb = "题" + stid, xsda = xsda };
+            for (int i = 0; i < xm.Length; i++)
+            {
+                t.limitem.Add(new sjlistimuitem { stid = stid, stxmid = xm[i], stxmxh = ((char)('A' + i)).ToString(), stxmmc = "项" + xm[i], iszqda = zqda.Contains(xm[i]) ? "Y" : "N" });
+            }
+            return t;
         }
 
         // 服务器上这个学生的考试记录
