@@ -22,6 +22,12 @@ namespace dalralia.stubs
         {
             public string ksid, sjid, xsid, jqzt = "N", ksdf = "0", days, hours;
             public Dictionary<string, string> da = new Dictionary<string, string>();
+
+            public string daan(JToken st)
+            {
+                string xsda;
+                return da.TryGetValue((string)st["stid"], out xsda) ? xsda : "";
+            }
         }
 
         JArray tiku;
@@ -113,11 +119,9 @@ namespace dalralia.stubs
                     foreach (JObject st in sj["st"])
                     {
                         JObject t = (JObject)st.DeepClone();
-                        string xsda;
-                        ks.da.TryGetValue((string)st["stid"], out xsda);
                         t["ksid"] = ks.ksid;
-                        t["xsda"] = xsda ?? "";
-                        t["iszq"] = ks.jqzt == "Y" ? iszq(sj, st, xsda) : "";
+                        t["xsda"] = ks.daan(st);
+                        t["iszq"] = ks.jqzt == "Y" ? iszq(sj, st, ks.daan(st)) : "";
                         lst.Add(t);
                     }
                     return fanhui("Y", "", lst);
@@ -140,7 +144,7 @@ namespace dalralia.stubs
                     if (path == "/answer/papersanswerwinform.do")
                     {
                         ks.jqzt = "Y";
-                        ks.ksdf = sj["st"].Where(st => iszq(sj, st, ks.da.ContainsKey((string)st["stid"]) ? ks.da[(string)st["stid"]] : null) == "Y").Sum(st => (int)st["fz"]).ToString();
+                        ks.ksdf = sj["st"].Where(st => iszq(sj, st, ks.daan(st)) == "Y").Sum(st => (int)st["fz"]).ToString();
                         return fanhui("Y", "交卷成功", null);
                     }
                     return fanhui("Y", "保存成功", null);
@@ -163,7 +167,7 @@ namespace dalralia.stubs
                 return "";
             }
             IEnumerable<string> zqda = sj["xm"].Where(x => (string)x["stid"] == (string)st["stid"] && (string)x["iszqda"] == "Y").Select(x => (string)x["stxmid"]);
-            IEnumerable<string> da = (xsda ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            IEnumerable<string> da = xsda.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             return new HashSet<string>(zqda).SetEquals(da) ? "Y" : "N";
         }
     }
