@@ -51,6 +51,16 @@ namespace dalralia.tests
         }
 
         [Fact]
+        public void kaishi_shiti_qu_bu_dao_guanbi_bu_jishi()
+        {
+            frmsjlxzc f = (frmsjlxzc)huanjing.dakai("frmsjlxzc", "k2b", "{'ksid':'99'}");
+            f.Shown += (s, e) => huanjing.kj<Button>(f, "button6").PerformClick();
+            f.ShowDialog();
+            Assert.Equal("60:00", huanjing.kj<Label>(f, "lblsytime").Text);
+            f.Dispose();
+        }
+
+        [Fact]
         public void zuoti_jizhu_daan_jindu_qianjin()
         {
             frmsjlxzc f = kaishi("k3");
@@ -148,6 +158,22 @@ namespace dalralia.tests
             Assert.Equal("N", (string)ks["jqzt"]);
             JToken st = JsonHelper.getdatalist("answer/getpapersstlist.do?sjid=1&xsid=k6b&ksid=" + ks["ksid"]).data[0];
             Assert.Equal("1012", (string)st["xsda"]);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void likai_baocun_shibai_huifu_kaoshi_bu_guanbi()
+        {
+            frmsjlxzc f = kaishi("k6c");
+            f.zuoti("101", "1012", "Y");
+            Common.loginuser.xsid = "k6d";
+            List<string> msgs = huanjing.dianji(4);
+            huanjing.kj<Button>(f, "button4").PerformClick();
+            Assert.True(f.Enabled);
+            f.Close();
+            Assert.Equal(new[] { "您还有题目没有做完,您确认要离开么?", "考试不存在", "您还有题目没有做完,您确认要离开么?", "考试不存在" }, msgs);
+            Assert.True(f.Visible);
+            Assert.True(f.Enabled);
             f.Dispose();
         }
 

@@ -200,7 +200,7 @@ namespace dalralia.frmyewu
 					{
 						html += "<br/><input  type='checkbox' id ='itemchk" + txh.stid + "' name ='itemchk" + txh.stid + "' value='" + row1.stxmid + "'  >";
 						html += row1.stxmxh + "." + row1.stxmmc + "</input>";//答案 
-						if (txh.xsda.IndexOf(row1.stxmid) != -1)//学生答案
+						if (("," + txh.xsda + ",").IndexOf("," + row1.stxmid + ",") != -1)//学生答案
 						{
 							str_xsda =str_xsda + row1.stxmxh +",";
 						}

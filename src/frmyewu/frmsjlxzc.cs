@@ -182,6 +182,9 @@ namespace dalralia.frmyewu
                     {
                         closefrom = "";
                         Common.showmsg(shuju.msg);
+                        this.Enabled = true;
+                        timer1.Enabled = true;
+                        return false;
                     }
                 }
                 return true;
@@ -260,6 +263,7 @@ namespace dalralia.frmyewu
         private void button6_Click(object sender, EventArgs e)
         {
             loadsjdata();
+            if (lim == null) return;
             setlbtime();
             timer1.Enabled = true;
             isstart = true;
@@ -383,7 +387,7 @@ namespace dalralia.frmyewu
                     }
                     if (txh.jbtx == "2")
                     {
-                        if (txh.xsda.IndexOf(sjlistimuitem.stxmid) != -1)
+                        if (("," + txh.xsda + ",").IndexOf("," + sjlistimuitem.stxmid + ",") != -1)
                         {
                             daxuanxiang += sjlistimuitem.stxmxh + ",";
                             itemxuanxiang += sjlistimuitem.stxmid + ",";
@@ -413,7 +417,7 @@ namespace dalralia.frmyewu
                     }
                     else if (txh.jbtx == "2")
                     {
-                        if (itemxuanxiang.IndexOf(sjlistimuitem.stxmid) >= 0)
+                        if (("," + itemxuanxiang).IndexOf("," + sjlistimuitem.stxmid + ",") >= 0)
                         {
                             tm += "<br/><input  type='checkbox' id ='itemchk" + htmlenc(txh.stid) + "'  checked=\"checked\"  name ='itemchk" + htmlenc(txh.stid) + "' value='" + htmlenc(sjlistimuitem.stxmid) + "'    onclick=\"setdxans(" + txh.jbtx + ",'" + jsarg(txh.stid) + "','" + jsarg(item) + "');\">" + sjlistimuitem.stxmxh + "." + sjlistimuitem.stxmmc + "</input>";
                         }
@@ -571,7 +575,7 @@ namespace dalralia.frmyewu
                 {
                     tm = tem;
 
-                    if (tm.xsda != null && tm.xsda != "") dayidatishu++;
+                    if (tm.xsda != null && tm.xsda != "" && !tm.xsda.StartsWith(tm.stid + "||")) dayidatishu++;
                 }
                 progressBar1.Value = dayidatishu;
                 lblbl.Text = progressBar1.Value + "/" + progressBar1.Maximum;
