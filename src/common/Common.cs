@@ -6,8 +6,8 @@ namespace dalralia.common
 {
     public class Common
     {
-        public static Color mainblananerColor = Color.FromArgb(0, 122, 204);
-        public static Color mainblananerColor2 = Color.FromArgb(0, 150, 214);
+        public static Color mainbannerColor = Color.FromArgb(0, 122, 204);
+        public static Color mainbannerColor2 = Color.FromArgb(0, 150, 214);
         public static Color bgcolor = Color.FromArgb(240, 246, 252);
         public static yonghu loginuser = new yonghu();
 

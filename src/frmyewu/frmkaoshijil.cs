@@ -31,8 +31,8 @@ namespace dalralia.frmyewu
 
 		void frmkaoshijil_Load(object sender, EventArgs e)
 		{
-			this.panel1.BackColor = Common.mainblananerColor2;
-			this.pictureBox1.BackColor = Common.mainblananerColor2;
+			this.panel1.BackColor = Common.mainbannerColor2;
+			this.pictureBox1.BackColor = Common.mainbannerColor2;
 
 
 			datalist datalst = JsonHelper.getdatalist("boindex/getpapersresultlist.do?zyid=" + Common.loginuser.zyid + "&sjlx=" + sjlx + "&zylx=" + Common.loginuser.zylx + "&sjid=" + sjid+"&xsid="+Common.loginuser.xsid);
@@ -45,7 +45,7 @@ namespace dalralia.frmyewu
 				foreach (kaoshijil row in lst)
 				{
 					onerow3 r1 = new onerow3();
-					r1.evtclikkaoshi += new delclickkaoshi(one_evtclikkaoshi);
+					r1.evtclickkaoshi += new delclickkaoshi(one_evtclickkaoshi);
 					r1.Dock =System.Windows.Forms.DockStyle.Top;
 					r1.setvalue(row,sjlx, rows);
 					ctls[ctlss]=r1;
@@ -59,7 +59,7 @@ namespace dalralia.frmyewu
 
 		}
 
-		void one_evtclikkaoshi(kaoshijil ksobj, string msg, int xh)
+		void one_evtclickkaoshi(kaoshijil ksobj, string msg, int xh)
 		{
 			datalist datalst = JsonHelper.getdatalist("answer/getpapersstlist.do?zyid=" + Common.loginuser.zyid + "&sjlx=" + sjlx + "&zylx=" + Common.loginuser.zylx + "&sjid=" + sjid + "&xsid=" + Common.loginuser.xsid + "&xscsid=0&ksid=" + ksobj.ksid + "&randxh=0");
             datalist datalstitem = JsonHelper.getdatalist("answer/getpapersstxmlist.do?zyid=" + Common.loginuser.zyid + "&sjlx=" + sjlx + "&zylx=" + Common.loginuser.zylx + "&sjid=" + sjid + "&xsid=" + Common.loginuser.xsid + "&ksid=" + ksobj.ksid + "&ishxxsj=N&randxh=0");

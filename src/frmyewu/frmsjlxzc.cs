@@ -37,9 +37,9 @@ namespace dalralia.frmyewu
         {
             this.BackColor = Common.bgcolor;
             pictureBox1.BackColor = Common.bgcolor;
-            panel2.BackColor = Common.mainblananerColor;
-            pictureBox1.BackColor = Common.mainblananerColor;
-            panbtn.BackColor = Common.mainblananerColor;
+            panel2.BackColor = Common.mainbannerColor;
+            pictureBox1.BackColor = Common.mainbannerColor;
+            panbtn.BackColor = Common.mainbannerColor;
             webBrowser1.ObjectForScripting = this;
             lblyhname.Text = Common.loginuser.getusershownm;
             lblsjname.Text = to.sjmc;

@@ -8,7 +8,7 @@ namespace dalralia.frmyewu
 
     public partial class onerow3 : UserControl
     {
-        public event delclickkaoshi evtclikkaoshi;
+        public event delclickkaoshi evtclickkaoshi;
         kaoshijil ksobj;
         string sjlx;
         int xh;
@@ -32,9 +32,9 @@ namespace dalralia.frmyewu
 
         private void button1_Click(object sender, EventArgs e)
         {
-            if (evtclikkaoshi != null)
+            if (evtclickkaoshi != null)
             {
-                evtclikkaoshi(ksobj, sjlx, xh);
+                evtclickkaoshi(ksobj, sjlx, xh);
             }
         }
     }
