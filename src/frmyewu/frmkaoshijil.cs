@@ -86,7 +86,7 @@ namespace dalralia.frmyewu
 					if (i==0){
 						upzhtid = "";  
 					}else {
-                       upzhtid  = lst[i-1<0?0:i-1].zhtstid;
+                       upzhtid  = lst[i-1].zhtstid;
 					}
 					sjlistimu tm = lst[i];
 					html += writeduanxti(tm, upzhtid );

@@ -46,7 +46,7 @@ namespace dalralia.frmyewu
             lblyhzy.Text = Common.loginuser.zyname;
             pictureBox1.Image = Image.FromStream(System.Net.WebRequest.Create(Common.loginuser.url).GetResponse().GetResponseStream());
             progressBar1.Maximum = Common.Coverttoint(to.stzs);
-            to.ztzs = ((Common.Coverttoint(to.ksid) == 0 ? 0 : Common.Coverttoint(to.ztzs))).ToString();
+            to.ztzs = (Common.Coverttoint(to.ksid) == 0 ? 0 : Common.Coverttoint(to.ztzs)).ToString();
             progressBar1.Value = Common.Coverttoint(to.ksid) == 0 ? 0 : Common.Coverttoint(to.ztzs);
             lblsytime.Text = to.sjsysj;
             lblbl.Text = progressBar1.Value + "/" + progressBar1.Maximum;
@@ -86,7 +86,7 @@ namespace dalralia.frmyewu
                     }
                     else
                     {
-                        upzhtid = lim[i - 1 < 0 ? 0 : i - 1].zhtstid;
+                        upzhtid = lim[i - 1].zhtstid;
                     }
                     sjlistimu txh = lim[i];
                     curhtml += writeduanxti(txh, upzhtid);
@@ -369,66 +369,64 @@ namespace dalralia.frmyewu
             }
             if (txh.jbtx == "1" || txh.jbtx == "2" || txh.jbtx == "3")
             {
-                foreach (sjlistimuitem dd in txh.limitem)
+                foreach (sjlistimuitem row1 in txh.limitem)
                 {
-                    sjlistimuitem sjlistimuitem = (sjlistimuitem)dd;
                     if (txh.jbtx == "1" || txh.jbtx == "3")
                     {
-                        if (txh.xsda == sjlistimuitem.stxmid)
+                        if (txh.xsda == row1.stxmid)
                         {
-                            daxuanxiang = sjlistimuitem.stxmxh;
-                            itemxuanxiang = sjlistimuitem.stxmid;
+                            daxuanxiang = row1.stxmxh;
+                            itemxuanxiang = row1.stxmid;
                         }
-                        if (sjlistimuitem.iszqda == "Y")
+                        if (row1.iszqda == "Y")
                         {
-                            da = sjlistimuitem.stxmxh;
-                            item = sjlistimuitem.stxmid;
+                            da = row1.stxmxh;
+                            item = row1.stxmid;
                         }
                     }
                     if (txh.jbtx == "2")
                     {
-                        if (("," + txh.xsda + ",").IndexOf("," + sjlistimuitem.stxmid + ",") != -1)
+                        if (("," + txh.xsda + ",").IndexOf("," + row1.stxmid + ",") != -1)
                         {
-                            daxuanxiang += sjlistimuitem.stxmxh + ",";
-                            itemxuanxiang += sjlistimuitem.stxmid + ",";
+                            daxuanxiang += row1.stxmxh + ",";
+                            itemxuanxiang += row1.stxmid + ",";
                         }
-                        if (sjlistimuitem.iszqda == "Y")
+                        if (row1.iszqda == "Y")
                         {
-                            da += sjlistimuitem.stxmxh + ",";
-                            item += sjlistimuitem.stxmid + ",";
+                            da += row1.stxmxh + ",";
+                            item += row1.stxmid + ",";
                         }
                     }
 
                 }
 
-                foreach (sjlistimuitem dd in txh.limitem)
+                foreach (sjlistimuitem row1 in txh.limitem)
                 {
-                    sjlistimuitem sjlistimuitem = (sjlistimuitem)dd;
                     if (txh.jbtx == "1" || txh.jbtx == "3")
                     {
-                        if (itemxuanxiang == sjlistimuitem.stxmid)
+                        if (itemxuanxiang == row1.stxmid)
                         {
-                            tm += "<br/><input  type='radio' id ='itemradio" + htmlenc(txh.stid) + "' checked=\"checked\" name ='itemradio" + htmlenc(txh.stid) + "' value='" + htmlenc(sjlistimuitem.stxmid) + "'   onclick=\"setdxans(" + txh.jbtx + ",'" + jsarg(txh.stid) + "','" + jsarg(item) + "');\" >" + sjlistimuitem.stxmxh + "." + sjlistimuitem.stxmmc + "</input>";
+                            tm += "<br/><input  type='radio' id ='itemradio" + htmlenc(txh.stid) + "' checked=\"checked\" name ='itemradio" + htmlenc(txh.stid) + "' value='" + htmlenc(row1.stxmid) + "'   onclick=\"setdxans(" + txh.jbtx + ",'" + jsarg(txh.stid) + "','" + jsarg(item) + "');\" >" + row1.stxmxh + "." + row1.stxmmc + "</input>";
                         }
                         else
                         {
-                            tm += "<br/><input  type='radio' id ='itemradio" + htmlenc(txh.stid) + "' name ='itemradio" + htmlenc(txh.stid) + "' value='" + htmlenc(sjlistimuitem.stxmid) + "'   onclick=\"setdxans(" + txh.jbtx + ",'" + jsarg(txh.stid) + "','" + jsarg(item) + "');\" >" + sjlistimuitem.stxmxh + "." + sjlistimuitem.stxmmc + "</input>";
+                            tm += "<br/><input  type='radio' id ='itemradio" + htmlenc(txh.stid) + "' name ='itemradio" + htmlenc(txh.stid) + "' value='" + htmlenc(row1.stxmid) + "'   onclick=\"setdxans(" + txh.jbtx + ",'" + jsarg(txh.stid) + "','" + jsarg(item) + "');\" >" + row1.stxmxh + "." + row1.stxmmc + "</input>";
                         }
                     }
                     else if (txh.jbtx == "2")
                     {
-                        if (("," + itemxuanxiang).IndexOf("," + sjlistimuitem.stxmid + ",") >= 0)
+                        if (("," + itemxuanxiang).IndexOf("," + row1.stxmid + ",") >= 0)
                         {
-                            tm += "<br/><input  type='checkbox' id ='itemchk" + htmlenc(txh.stid) + "'  checked=\"checked\"  name ='itemchk" + htmlenc(txh.stid) + "' value='" + htmlenc(sjlistimuitem.stxmid) + "'    onclick=\"setdxans(" + txh.jbtx + ",'" + jsarg(txh.stid) + "','" + jsarg(item) + "');\">" + sjlistimuitem.stxmxh + "." + sjlistimuitem.stxmmc + "</input>";
+                            tm += "<br/><input  type='checkbox' id ='itemchk" + htmlenc(txh.stid) + "'  checked=\"checked\"  name ='itemchk" + htmlenc(txh.stid) + "' value='" + htmlenc(row1.stxmid) + "'    onclick=\"setdxans(" + txh.jbtx + ",'" + jsarg(txh.stid) + "','" + jsarg(item) + "');\">" + row1.stxmxh + "." + row1.stxmmc + "</input>";
                         }
                         else
                         {
-                            tm += "<br/><input  type='checkbox' id ='itemchk" + htmlenc(txh.stid) + "' name ='itemchk" + htmlenc(txh.stid) + "' value='" + htmlenc(sjlistimuitem.stxmid) + "'    onclick=\"setdxans(" + txh.jbtx + ",'" + jsarg(txh.stid) + "','" + jsarg(item) + "');\">" + sjlistimuitem.stxmxh + "." + sjlistimuitem.stxmmc + "</input>";
+                            tm += "<br/><input  type='checkbox' id ='itemchk" + htmlenc(txh.stid) + "' name ='itemchk" + htmlenc(txh.stid) + "' value='" + htmlenc(row1.stxmid) + "'    onclick=\"setdxans(" + txh.jbtx + ",'" + jsarg(txh.stid) + "','" + jsarg(item) + "');\">" + row1.stxmxh + "." + row1.stxmmc + "</input>";
                         }
                     }
-                    if (sjlistimuitem.stxmurl != null && sjlistimuitem.stxmurl != "")
+                    if (row1.stxmurl != null && row1.stxmurl != "")
                     {
-                        tm += "<br/><img onclick=\"picBig(this)\" src=\"" + htmlenc(sjlistimuitem.stxmurl) + "\"  width=\"240\" height=\"180\" />\t ";
+                        tm += "<br/><img onclick=\"picBig(this)\" src=\"" + htmlenc(row1.stxmurl) + "\"  width=\"240\" height=\"180\" />\t ";
                     }
 
                 }
@@ -560,10 +558,8 @@ namespace dalralia.frmyewu
 
             if (lim != null)
             {
-                sjlistimu tm;
-                foreach (sjlistimu tem in lim)
+                foreach (sjlistimu tm in lim)
                 {
-                    tm = tem;
                     if (tm.stid == stid)
                     {
                         tm.xsda = stid + "|" + ans + "|" + isok + "|" + "$";
@@ -571,10 +567,8 @@ namespace dalralia.frmyewu
                 }
                 //计算答了多少题
                 int dayidatishu = 0;
-                foreach (sjlistimu tem in lim)
+                foreach (sjlistimu tm in lim)
                 {
-                    tm = tem;
-
                     if (tm.xsda != null && tm.xsda != "" && !tm.xsda.StartsWith(tm.stid + "||")) dayidatishu++;
                 }
                 progressBar1.Value = dayidatishu;
